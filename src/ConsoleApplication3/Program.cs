@@ -30,7 +30,7 @@ namespace ConsoleApplication3
 		private static void Main(string[] args)
 		{
 			Console.SetWindowSize(Console.LargestWindowWidth, Console.LargestWindowHeight);
-			Program.ShowWindow(Program.ThisConsole, 3);
+			Program.ShowWindow(Program.ThisConsole, MAXIMIZE);
 			Console.Title = "急脱出プログラム！";
 			string s = "<YUKI.N>これをあなたが読んでいる时、\n        わたしはわたしではないだろう。";
 			Program.output(s, 100, 3000);
