@@ -45,8 +45,7 @@ namespace ConsoleApplication3
 			int num = Console.Read();
 			if (num == 13)
 			{
-				int socket_status = 0;
-				Program.shutdown(socket_status);
+				Program.shutdown(0);
 				return;
 			}
 			s = "消去される。";
